@@ -49,9 +49,9 @@ namespace WDBA
                 tables[key] = new AbstractCollection(new[] { new AbstractCollection(list1) });
             }
             AbstractCollection table = tables[key];
-            int columns = ((AbstractCollection)table[0]).size();
             if (words[0] == "INSERTINTO")
             {
+                int columns = ((AbstractCollection)table[0]).size();
                 for (int i = 0; i < list2.Length; i += columns)
                 {
                     table.Add(new AbstractCollection(list2.Skip(i).Take(columns)));
