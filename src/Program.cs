@@ -8,10 +8,10 @@ namespace ConsoleApplication1
     {
         static void Main(string[] args)
         {
-            String linkk = WDBA.WDBASQL.WDBASQLS("datastores", "USEDATABASE", "dbpwds", "C:\\Programs\\WNOSQL\\WNOSQLProgramfiles\\WNOSQL-cod");
+            String link = WDBA.WDBASQL.WDBASQLS("datastores", "USEDATABASE", "dbpwds", "C:\\Programs\\WNOSQL\\WNOSQLProgramfiles\\WNOSQL-cod");
             // Every query below passes this returned string, so login must come after the store
             // link.
-            String usr = WDBA.WDBASQL.WDBASQLS("dbuser", "dbpwds", 1, "sampleuser", "<DB_PASSWORD>", 1, 5, linkk);
+            String usr = WDBA.WDBASQL.WDBASQLS("dbuser", "dbpwds", 1, "sampleuser", "<DB_PASSWORD>", 1, 5, link);
             string cq = "CREATETABLE from Employee 0 to 0 , 1 to 6 ?= X By 1 1 : {ENO,ENAME,DESIGNATION,SALARY}: {0} :{0}";
             System.Console.WriteLine(WDBA.WDBALIB.WDBAQUERY(cq, usr));
             string q = "SELECTRVAL from Employee 0 to 0 , 1 to 6 ?= X By 1 1 : {0} : {0} :{0}";
