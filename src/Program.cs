@@ -23,8 +23,7 @@ namespace ConsoleApplication1
             string q2 = "INSERTINTO from Employee 4 to " + ((java.util.AbstractCollection)WDBA.WDBALIB.WDBAQUERY(q, usr)).size() + " , 1 to 6 ?= X By 1 1 : {0} : {2,alex,sse2,300000,3,brook,mgr,500000} : {0}";
             System.Console.WriteLine(WDBA.WDBALIB.WDBAQUERY(q2, usr));
 
-            string q1 = "SELECTRVAL from Employee 0 to 0 , 1 to 6 ?= X By 1 1 : {0} : {0} :{0}";
-            System.Console.WriteLine(WDBA.WDBALIB.WDBAQUERY(q1, usr));
+            System.Console.WriteLine(WDBA.WDBALIB.WDBAQUERY(q, usr));
             // Runs after the insert, so the row added as brook exists to be changed to casey.
             string q3 = "UPDATE from Employee 0 to 0 , 1 to 6 ?= C By 1 1 : {brook} :{casey}:{0}";
             System.Console.WriteLine(WDBA.WDBALIB.WDBAQUERY(q3, usr));
